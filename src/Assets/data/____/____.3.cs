@@ -1,0 +1,113 @@
+using UnityEngine;
+
+public class 游戏策划 : 敌人数据
+{
+    // Use this for initialization
+    private void Start()
+    {
+    }
+
+    // Update is called once per frame
+    private void Update()
+    {
+    }
+
+    public override void 敌人初始化()
+    {
+        敌人最大生命 = 敌人最大生命基础值 + 敌人最大生命天数系数 * MonoSingleton<人物属性>.Instance.当前天数;
+        敌人攻击 = 敌人攻击力基础值 + MonoSingleton<人物属性>.Instance.当前天数 * 敌人攻击力天数系数;
+        敌人暴击倍率 = 敌人暴击倍率基础值 + MonoSingleton<人物属性>.Instance.当前天数 * 敌人暴击倍率天数系数;
+        敌人防御 = 敌人防御力基础值 + 敌人防御力天数系数 * MonoSingleton<人物属性>.Instance.当前天数 -
+                 MonoSingleton<人物属性>.Instance.无视防御;
+        伤害比例 = 1f - MonoSingleton<战斗逻辑>.Instance.出战敌人.敌人防御 /
+                  (MonoSingleton<战斗逻辑>.Instance.出战敌人.敌人防御 + 25f);
+        敌人计时器 = 0;
+        当前魔力值 = 0;
+        计时器速率 = 2f;
+    }
+
+    public override void 攻击时()
+    {
+        if (Random.value < 敌人暴击率)
+        {
+            MonoSingleton<血条>.Instance.玩家血条减少(敌人攻击 * 3 * (1 -
+                                            MonoSingleton<战斗逻辑>.Instance.防御 / (MonoSingleton<战斗逻辑>.Instance.防御 + 25)));
+            MonoSingleton<声音管理组件>.Instance.PlaySound(4);
+            当前魔力值 += 攻击恢复魔法 * 2;
+            播放特效动画(2);
+        }
+        else
+        {
+            MonoSingleton<血条>.Instance.玩家血条减少(敌人攻击 * (1 -
+                                            MonoSingleton<战斗逻辑>.Instance.防御 / (MonoSingleton<战斗逻辑>.Instance.防御 + 25)));
+            MonoSingleton<声音管理组件>.Instance.PlaySound(6);
+            播放特效动画(1);
+            当前魔力值 += 攻击恢复魔法;
+        }
+    }
+
+    public override void 施法时()
+    {
+        MonoSingleton<血条>.Instance.玩家血条减少(敌人攻击 * 6 * (1 -
+                                        MonoSingleton<战斗逻辑>.Instance.防御 / (MonoSingleton<战斗逻辑>.Instance.防御 + 25)));
+        播放特效动画(3);
+        MonoSingleton<声音管理组件>.Instance.PlaySound(24);
+    }
+
+
+    public void 播放特效动画(int 特效编号)
+    {
+        switch (特效编号)
+        {
+            default:
+                return;
+            case 1:
+            {
+                var effect = Instantiate(特效列表[0],
+                    MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置.position, Quaternion.identity);
+                effect.transform.SetParent(MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置);
+                effect.transform.SetAsFirstSibling();
+                Destroy(effect, 0.5f);
+                return;
+            }
+            case 2:
+            {
+                var effect = Instantiate(特效列表[1],
+                    MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置.position, Quaternion.identity);
+                effect.transform.SetParent(MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置);
+                effect.transform.SetAsFirstSibling();
+                Destroy(effect, 0.53f);
+                return;
+            }
+            case 3:
+            {
+                var effect = Instantiate(特效列表[2],
+                    MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置.position, Quaternion.identity);
+                effect.transform.SetParent(MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置);
+                effect.transform.SetAsFirstSibling();
+                Destroy(effect, 0.53f);
+                return;
+            }
+        }
+    }
+
+    public override void 敌人按钮一奖励()
+    {
+        MonoSingleton<人物属性>.Instance.人物当前拥有物品编号.Add(战斗胜利后掉落第一种物品编号);
+        MonoSingleton<人物属性>.Instance.体质 += 5f;
+        MonoSingleton<人物属性>.Instance.精神 += 5f;
+    }
+
+    public override void 敌人按钮二奖励()
+    {
+        MonoSingleton<人物属性>.Instance.人物当前拥有物品编号.Add(战斗胜利后掉落第二种物品编号);
+        MonoSingleton<人物属性>.Instance.敏捷 += 5f;
+        MonoSingleton<人物属性>.Instance.力量 += 5f;
+    }
+
+    public override void 敌人按钮三奖励()
+    {
+        if (MonoSingleton<人物属性>.Instance.人物当前拥有物品编号.Contains(48))
+            MonoSingleton<人物属性>.Instance.人物当前拥有物品编号.Add(战斗胜利后掉落第三种物品编号);
+    }
+}
