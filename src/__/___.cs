@@ -1,5 +1,4 @@
 using UnityEngine;
-using Unity.VisualScripting;
 using UnityEngine.UI;
 
 public class 终结者 : 敌人数据

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Unity.VisualScripting;
 using UnityEngine.UI;
 
 public class 物理学家 : 敌人数据

@@ -1,0 +1,88 @@
+using System;
+using TMPro;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+public class 主界面 : MonoSingleton<主界面>
+{
+    //人物属性展示
+    public TMP_Text 天数文本;
+    public TMP_Text 金钱文本;
+    public TMP_Text 体质文本;
+    public TMP_Text 精神文本;
+    public TMP_Text 力量文本;
+    public TMP_Text 敏捷文本;
+    public TMP_Text 血量文本;
+    public TMP_Text 生命药水数量文本;
+    public TMP_Text 魔法药水数量文本;
+    public TMP_Text 技能点文本;
+    public TMP_Text 普攻装备文本;
+    public TMP_Text 技能装备文本;
+
+    //结局相关
+    public GameObject 结局说明面板;
+    public GameObject 结局说明;
+    public GameObject 审判按钮;
+    public GameObject 战斗按钮;
+    public GameObject 结局面板;
+
+    // 打开主界面时刷新,从战斗返回后显示新的状态
+    void Start()
+    {
+        刷新界面();
+    }
+
+    public void 刷新界面()
+    {
+        人物属性 玩家 = MonoSingleton<人物属性>.Instance;
+        //按编号从技能特效表找到拥有和装备的技能,战斗中使用装备的技能
+        玩家.人物当前拥有技能.Clear();
+        foreach (int 技能编号 in 玩家.人物当前拥有技能编号)
+        {
+            玩家.人物当前拥有技能.Add(MonoSingleton<技能特效表>.Instance.特效列表[技能编号].GetComponent<技能>());
+        }
+        玩家.人物当前装备技能.Clear();
+        foreach (int 技能编号 in 玩家.人物当前装备技能编号)
+        {
+            玩家.人物当前装备技能.Add(MonoSingleton<技能特效表>.Instance.特效列表[技能编号].GetComponent<技能>());
+        }
+
+        天数文本.text = 玩家.当前天数.ToString();
+        金钱文本.text = 玩家.金钱.ToString();
+        体质文本.text = 玩家.体质.ToString("0");
+        精神文本.text = 玩家.精神.ToString("0");
+        力量文本.text = 玩家.力量.ToString("0");
+        敏捷文本.text = 玩家.敏捷.ToString("0");
+        血量文本.text = Math.Ceiling(玩家.全局血量).ToString() + "/" + 玩家.最大血量.ToString();
+        生命药水数量文本.text = 玩家.生命药水数量.ToString();
+        魔法药水数量文本.text = 玩家.魔法药水数量.ToString();
+        技能点文本.text = 玩家.人物技能点.ToString();
+        刷新普攻装备面板();
+        刷新技能装备面板();
+    }
+
+    //显示装备在普攻栏(0)的技能
+    public void 刷新普攻装备面板()
+    {
+        普攻装备文本.text = 装备技能名称(0);
+    }
+
+    //显示装备在技能栏(1)的技能
+    public void 刷新技能装备面板()
+    {
+        技能装备文本.text = 装备技能名称(1);
+    }
+
+    private string 装备技能名称(int 栏位)
+    {
+        int 技能编号 = MonoSingleton<人物属性>.Instance.人物当前装备技能编号[栏位];
+        return MonoSingleton<技能特效表>.Instance.特效列表[技能编号].GetComponent<技能>().技能名称;
+    }
+
+    //战斗按钮和审判按钮:进入下一天的战斗
+    public void 进入战斗()
+    {
+        MonoSingleton<人物属性>.Instance.当前天数++;
+        SceneManager.LoadScene("Scenes/战斗界面");
+    }
+}
