@@ -64,6 +64,9 @@ public static class 宿主
         ["结局按钮5"] = "修改游戏", ["结局按钮6"] = "前尘忆梦", ["结局按钮7"] = "前进十三", ["结局按钮8"] = "另一个我", ["结局按钮9"] = "迎接审判",
     };
 
+    //按钮的点击事件连到哪个物体:战斗按钮和审判按钮都进入战斗
+    static readonly Dictionary<string, string> 按钮连接 = new() { ["战斗按钮"] = "主界面", ["审判按钮"] = "主界面" };
+
     public static void Main()
     {
         启动();
@@ -321,7 +324,12 @@ public static class 宿主
             return;
         }
         int 参数个数 = 参数.Length - 3;
-        foreach (MonoBehaviour 组件 in 物体.GetComponents<MonoBehaviour>())
+        IEnumerable<MonoBehaviour> 组件们 = 物体.GetComponents<MonoBehaviour>();
+        if (按钮连接.TryGetValue(参数[1], out string 目标))
+        {
+            组件们 = 组件们.Concat(GameObject.Find(目标).GetComponents<MonoBehaviour>());
+        }
+        foreach (MonoBehaviour 组件 in 组件们)
         {
             MethodInfo 方法 = 组件.GetType().GetMethods().FirstOrDefault(m => m.Name == 参数[2] && m.GetParameters().Length == 参数个数);
             if (方法 != null)

@@ -1,0 +1,159 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+public class 战斗测试 : 游戏测试
+{
+    // 开始战斗,等到胜利或失败的面板出现
+    static void 打到结束()
+    {
+        执行("click 战斗逻辑 按钮结果");
+        for (int i = 0; i < 120 && !战斗.战斗通常奖励面板.activeSelf && !战斗.战斗结束面板.activeSelf; i++)
+        {
+            执行("wait 1");
+        }
+    }
+
+    static string[] 播放过的音效 => 声音管理组件.Instance.音效播放器.played.Select(c => c.name).ToArray();
+
+    [Fact]
+    public void 新手战斗_双方出手_施法_打到结束()
+    {
+        string 画面 = 执行("click 主界面 进入战斗", "show");
+        Assert.IsType<史莱姆>(战斗.出战敌人);
+        Assert.Contains("提示标题: 史莱姆", 画面);
+        Assert.Contains("提示描述2: 史莱姆拦住了你的去路!", 画面);
+
+        执行("click 战斗逻辑 按钮结果", "wait 20");
+        Assert.True(敌人血条.Instance.当前生命 < 敌人血条.Instance.最大生命);
+        Assert.True(血条.Instance.当前生命 < 血条.Instance.最大生命);
+        Assert.Contains("血条文本: " + System.Math.Ceiling(血条.Instance.当前生命) + "/180", 执行("show"));
+        打到结束();
+
+        // 水刃普攻0号,波澜生施法11号,史莱姆普攻6号
+        Assert.Contains("音效0", 播放过的音效);
+        Assert.Contains("音效11", 播放过的音效);
+        Assert.Contains("音效6", 播放过的音效);
+        Assert.True(战斗.战斗通常奖励面板.activeSelf || 战斗.战斗结束面板.activeSelf);
+    }
+
+    [Fact]
+    public void 胜利后领奖返回主界面_钱可以买药()
+    {
+        执行("click 主界面 进入战斗", "click 战斗逻辑 按钮结果");
+        击败敌人();
+        Assert.True(战斗.战斗通常奖励面板.activeSelf);
+
+        string 画面 = 执行("click 战斗逻辑 获取通常战斗奖励", "show");
+        Assert.Contains("战斗特殊奖励描述: 一:史莱姆留下了37号物品 |  | 二:史莱姆留下了63号物品", 画面);
+        Assert.Contains("奖励二描述: 选择二", 画面);
+
+        画面 = 执行("click 战斗逻辑 按钮二奖励", "show");
+        Assert.Equal(1, 玩家.新手状态);
+        Assert.Contains("天数文本: 2", 画面);
+        Assert.Contains("金钱文本: 100", 画面);
+
+        执行("open 商店按钮", "click 商店按钮 购买一级生命药水");
+        Assert.Equal(6, 玩家.生命药水数量);
+    }
+
+    [Fact]
+    public void 失败后返回主界面()
+    {
+        玩家.全局血量 = 3;
+        执行("click 主界面 进入战斗");
+        打到结束();
+        Assert.True(战斗.战斗结束面板.activeSelf);
+
+        执行("click 战斗逻辑 返回开始界面");
+        Assert.NotNull(主界面.Instance);
+        Assert.Null(战斗逻辑.Instance);
+    }
+
+    [Fact]
+    public void 药水在冷却中不能再用()
+    {
+        执行("click 主界面 进入战斗", "click 战斗逻辑 按钮结果");
+        血条.Instance.当前生命 = 50;
+        执行("click 战斗逻辑 使用生命药水");
+        Assert.Equal(150, 血条.Instance.当前生命, 0.5f);
+        Assert.Equal(4, 玩家.生命药水数量);
+        执行("click 战斗逻辑 使用生命药水");
+        Assert.Equal(4, 玩家.生命药水数量);
+
+        float 魔法 = 战斗.当前魔法;
+        执行("click 战斗逻辑 使用魔法药水");
+        Assert.Equal(魔法 + 10, 战斗.当前魔法, 0.5f);
+        Assert.Equal(4, 玩家.魔法药水数量);
+        执行("click 战斗逻辑 使用魔法药水");
+        Assert.Equal(4, 玩家.魔法药水数量);
+    }
+
+    [Fact]
+    public void 按天数选择敌人()
+    {
+        玩家.当前天数 = 2;
+        执行("click 主界面 进入战斗");
+        var 列表 = 战斗.敌人列表;
+        var 出战顺序 = 玩家.储存出战敌人.Select(e => 列表.IndexOf(e)).ToList();
+        Assert.Equal(26, 出战顺序.Distinct().Count());
+        Assert.All(出战顺序.Take(8), i => Assert.InRange(i, 0, 7));
+        Assert.All(出战顺序.Skip(8).Take(9), i => Assert.InRange(i, 8, 16));
+        Assert.All(出战顺序.Skip(17), i => Assert.InRange(i, 17, 25));
+        Assert.Same(列表[出战顺序[0]], 战斗.出战的敌人);
+        Assert.Equal(出战顺序.Skip(1), 玩家.储存出战敌人列表);
+
+        玩家.当前天数 = 119;
+        玩家.通关方式5状态 = 1;
+        执行("click 战斗逻辑 返回主界面", "click 主界面 进入战斗");
+        Assert.IsType<终结者>(战斗.出战敌人);
+
+        玩家.当前天数 = 161;
+        执行("click 战斗逻辑 返回主界面", "click 主界面 进入战斗");
+        Assert.IsType<终极史莱姆>(战斗.出战敌人);
+        Assert.Equal(1, 玩家.通关方式9状态);
+    }
+
+    [Fact]
+    public void 半血只触发一次_第一次死亡时复活_第二次结束战斗()
+    {
+        玩家.人物当前装备技能编号.Add(55);
+        执行("click 主界面 刷新界面", "click 主界面 进入战斗", "click 战斗逻辑 按钮结果");
+        血条.Instance.当前生命 = 80;
+        执行("wait 0.02");
+        Assert.Equal(0, 战斗.半血次数);
+        执行("wait 0.02");
+        Assert.Equal(0, 战斗.半血次数);
+
+        血条.Instance.当前生命 = -1;
+        执行("wait 0.02");
+        Assert.True(血条.Instance.当前生命 > 0);
+        Assert.True(战斗.是否开始战斗);
+
+        血条.Instance.当前生命 = -1;
+        执行("wait 0.02");
+        Assert.False(战斗.是否开始战斗);
+        Assert.True(战斗.战斗结束面板.activeSelf);
+    }
+
+    [Fact]
+    public void 奖励金钱按天数分段()
+    {
+        执行("click 主界面 进入战斗", "click 战斗逻辑 按钮结果");
+        击败敌人();
+        Assert.Equal(100, 玩家.金钱);
+        Assert.Contains("获得金币+100", 执行("show"));
+
+        foreach (var (天数, 最少, 最多, 技能点) in new[] { (30, 40 + 60 + 100, 150 + 60 + 100, 2), (80, 100 + 240 + 100, 250 + 240 + 100, 1) })
+        {
+            玩家.金钱 = 0;
+            玩家.人物技能点 = 1;
+            玩家.当前天数 = 天数 - 1;
+            执行("click 战斗逻辑 返回主界面", "click 主界面 进入战斗", "click 战斗逻辑 按钮结果");
+            击败敌人();
+            Assert.InRange(玩家.金钱, 最少, 最多 - 1);
+            Assert.Equal(技能点, 玩家.人物技能点);
+            Assert.Contains("获得金币+" + 玩家.金钱, 执行("show"));
+        }
+    }
+}
