@@ -242,12 +242,12 @@ public static class 宿主
     //填充场景中每个组件,把文字和按钮放进面板,隐藏开始时不显示的面板
     static void 整理场景()
     {
-        List<GameObject> 场景物体 = Engine.Objects.Where(o => !根物体(o).name.Equals("常驻物体")).ToList();
-        foreach (MonoBehaviour 组件 in 场景物体.SelectMany(o => o.GetComponents<MonoBehaviour>()).ToList())
+        List<GameObject> 场景物体() => Engine.Objects.Where(o => 根物体(o).name != "常驻物体").ToList();
+        foreach (MonoBehaviour 组件 in 场景物体().SelectMany(o => o.GetComponents<MonoBehaviour>()))
         {
             填充(组件);
         }
-        List<GameObject> 全部 = Engine.Objects.Where(o => !根物体(o).name.Equals("常驻物体")).ToList();
+        List<GameObject> 全部 = 场景物体();
         foreach (GameObject 物体 in 全部)
         {
             if (所在面板.TryGetValue(物体.name, out string 面板))

@@ -42,14 +42,13 @@ namespace UnityEngine
         // One fixed frame: Start, FixedUpdate, WaitForFixedUpdate, Update, then the other coroutines and timed Destroys.
         public static void Frame()
         {
-            Time.deltaTime = Step;
             clock += Step;
             Time.time = (float)clock;
             foreach (var b in Behaviours().Where(b => !b.started)) { b.started = true; Send(b, "Start"); }
             foreach (var b in Behaviours()) Send(b, "FixedUpdate");
             Resume(r => r.wait is WaitForFixedUpdate);
             foreach (var b in Behaviours()) Send(b, "Update");
-            Resume(r => r.wait is null || r.at > 0 && clock >= r.at - 1e-6);
+            Resume(r => r.wait is null || r.wait is WaitForSeconds or WaitForSecondsRealtime && clock >= r.at - 1e-6);
             foreach (var d in delayed.Where(d => clock >= d.at - 1e-6).ToArray()) { delayed.Remove(d); Destroy(d.target); }
         }
 

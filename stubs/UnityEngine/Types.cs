@@ -24,7 +24,7 @@ namespace UnityEngine
 
     public static class Time
     {
-        public static float deltaTime { get; internal set; } = Engine.Step;
+        public static float deltaTime => Engine.Step;
         public static float time { get; internal set; }
     }
 
