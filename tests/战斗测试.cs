@@ -50,6 +50,7 @@ public class 战斗测试 : 游戏测试
 
         画面 = 执行("click 战斗逻辑 按钮二奖励", "show");
         Assert.Equal(1, 玩家.新手状态);
+        Assert.DoesNotContain("开始界面", 画面);
         Assert.Contains("天数文本: 2", 画面);
         Assert.Contains("金钱文本: 100", 画面);
 
@@ -58,16 +59,49 @@ public class 战斗测试 : 游戏测试
     }
 
     [Fact]
-    public void 失败后返回主界面()
+    public void 失败后回到开始界面_开始游戏是新的一局()
     {
+        Assert.Contains("开始界面: 开始游戏", 执行("show"));
+        执行("click 开始界面 开始游戏");
+        玩家.金钱 = 500;
+        玩家.生命药水数量 = 1;
         玩家.全局血量 = 3;
-        执行("click 主界面 进入战斗");
+        执行("click 战斗按钮 进入战斗");
         打到结束();
         Assert.True(战斗.战斗结束面板.activeSelf);
 
-        执行("click 战斗逻辑 返回开始界面");
-        Assert.NotNull(主界面.Instance);
-        Assert.Null(战斗逻辑.Instance);
+        Assert.Contains("开始界面: 开始游戏", 执行("click 战斗逻辑 返回开始界面", "show"));
+        string 画面 = 执行("click 开始界面 开始游戏", "show");
+        Assert.DoesNotContain("开始界面", 画面);
+        foreach (string 行 in new[] { "天数文本: 0", "金钱文本: 0", "生命药水数量文本: 5", "魔法药水数量文本: 5" })
+        {
+            Assert.Contains(行, 画面);
+        }
+    }
+
+    [Fact]
+    public void 新手之后每四天一战_第100天选择结局_审判时是首领()
+    {
+        执行("click 开始界面 开始游戏");
+        var 战斗天数 = new System.Collections.Generic.List<int>();
+        while (玩家.当前天数 < 100)
+        {
+            执行("click 战斗按钮 进入战斗");
+            战斗天数.Add(玩家.当前天数);
+            if (玩家.当前天数 > 1)
+            {
+                Assert.InRange(战斗.敌人列表.IndexOf(战斗.出战的敌人), 0, 25);
+            }
+            执行("click 战斗逻辑 按钮结果");
+            击败敌人();
+            执行("click 战斗逻辑 获取通常战斗奖励", "click 战斗逻辑 按钮二奖励");
+        }
+        Assert.Equal(Enumerable.Range(0, 26).Select(i => System.Math.Max(1, 4 * i)), 战斗天数);
+        Assert.True(物体("结局面板").activeSelf);
+
+        执行("click 结局按钮9 结局故事9", "click 结局按钮9 离开结局", "click 审判按钮 进入战斗");
+        Assert.Equal(104, 玩家.当前天数);
+        Assert.IsType<杀毒软件>(战斗.出战敌人);
     }
 
     [Fact]
@@ -144,7 +178,7 @@ public class 战斗测试 : 游戏测试
         Assert.Equal(100, 玩家.金钱);
         Assert.Contains("获得金币+100", 执行("show"));
 
-        foreach (var (天数, 最少, 最多, 技能点) in new[] { (30, 40 + 60 + 100, 150 + 60 + 100, 2), (80, 100 + 240 + 100, 250 + 240 + 100, 1) })
+        foreach (var (天数, 最少, 最多, 技能点) in new[] { (32, 40 + 64 + 100, 150 + 64 + 100, 2), (80, 100 + 240 + 100, 250 + 240 + 100, 1) })
         {
             玩家.金钱 = 0;
             玩家.人物技能点 = 1;

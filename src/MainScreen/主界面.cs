@@ -25,11 +25,29 @@ public class 主界面 : MonoSingleton<主界面>
     public GameObject 审判按钮;
     public GameObject 战斗按钮;
     public GameObject 结局面板;
+    public GameObject 开始界面;
 
     // 打开主界面时刷新,从战斗返回后显示新的状态
     void Start()
     {
         刷新界面();
+        //菜单控制为0(开局、战斗失败、结局首领之后)时显示开始界面
+        开始界面.SetActive(MonoSingleton<人物属性>.Instance.菜单控制 == 0);
+        //第100天打败最后一个生成的敌人后选择结局
+        if (MonoSingleton<人物属性>.Instance.当前天数 == 100)
+        {
+            结局面板.SetActive(true);
+        }
+    }
+
+    //开始界面的按钮:先存档(刚得到的成就存进去,初始化玩家再读回),再开始新游戏
+    public void 开始游戏()
+    {
+        MonoSingleton<存档系统>.Instance.储存游戏();
+        MonoSingleton<人物属性>.Instance.菜单控制 = 1;
+        MonoSingleton<人物属性>.Instance.初始化玩家();
+        开始界面.SetActive(false);
+        结局面板.SetActive(false);
     }
 
     public void 刷新界面()
@@ -82,7 +100,9 @@ public class 主界面 : MonoSingleton<主界面>
     //战斗按钮和审判按钮:进入下一天的战斗
     public void 进入战斗()
     {
-        MonoSingleton<人物属性>.Instance.当前天数++;
+        人物属性 玩家 = MonoSingleton<人物属性>.Instance;
+        //新手教学之后每四天一战:26个生成的敌人排到第100天,之后每段审判的天数都有一战
+        玩家.当前天数 = 玩家.当前天数 < 2 ? 玩家.当前天数 + 1 : 玩家.当前天数 / 4 * 4 + 4;
         SceneManager.LoadScene("Scenes/战斗界面");
     }
 }
