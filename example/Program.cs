@@ -34,11 +34,12 @@ public static class 宿主
     };
 
     //敌人列表:0-7、8-16、17-25三档随机敌人,26备用,其余为史莱姆和各结局的首领
+    //非洲人的奖励二使最大生命值减200,放在第三档,那时玩家的生命已经够多
     public static readonly Type[] 敌人表 =
     {
-        typeof(买瓜商贩), typeof(非洲人), typeof(老中医), typeof(算命先生), typeof(神秘商人), typeof(训练家), typeof(键盘侠), typeof(游戏策划),
+        typeof(买瓜商贩), typeof(大帝2), typeof(老中医), typeof(算命先生), typeof(神秘商人), typeof(训练家), typeof(键盘侠), typeof(游戏策划),
         typeof(催眠师), typeof(考古学家), typeof(物理学家), typeof(无用发明家), typeof(虚拟黑客), typeof(梦中虚影), typeof(替身使者), typeof(四大家族), typeof(世界第一中单),
-        typeof(伏地魔), typeof(元婴大能), typeof(三体人), typeof(剑圣), typeof(刻晴), typeof(决斗大师), typeof(斗宗强者), typeof(大资本家), typeof(大帝2),
+        typeof(伏地魔), typeof(元婴大能), typeof(三体人), typeof(剑圣), typeof(刻晴), typeof(决斗大师), typeof(斗宗强者), typeof(大资本家), typeof(非洲人),
         typeof(史莱姆), typeof(虚空行者), typeof(终结者), typeof(暗黑决斗), typeof(杀毒软件), typeof(大帝), typeof(史莱姆),
         typeof(终结者毒), typeof(暗黑血), typeof(大帝血), typeof(终结者), typeof(终极史莱姆),
     };
@@ -161,7 +162,8 @@ public static class 宿主
         整理场景();
     }
 
-    //普通数值:第一档到首领逐档变强,每天再成长一些;史莱姆是新手教学
+    //普通数值:生命随天数成长,攻击和防御随档和天数成长;史莱姆是新手教学。
+    //敌人伤害小:全局血量最多回到最大血量,药水又只有开局几瓶,伤害在整局里累积
     static void 设置敌人数值(敌人数据 敌人, int 序号)
     {
         int 档 = 序号 < 8 ? 0 : 序号 < 17 ? 1 : 序号 < 26 ? 2 : 3;
@@ -172,12 +174,12 @@ public static class 宿主
         敌人.敌人姓名 = 敌人.GetType().Name;
         敌人.敌人攻击间隔 = 3;
         敌人.计时器速率 = 2;
-        敌人.敌人最大生命基础值 = 档 < 0 ? 200 : 300 + 300 * 档 * 档;
-        敌人.敌人最大生命天数系数 = 10;
-        敌人.敌人攻击力基础值 = 档 < 0 ? 5 : 8 + 5 * 档;
-        敌人.敌人攻击力天数系数 = 0.3f;
-        敌人.敌人防御力基础值 = 档 < 0 ? 1 : 2 + 2 * 档;
-        敌人.敌人防御力天数系数 = 0.1f;
+        敌人.敌人最大生命基础值 = 100;
+        敌人.敌人最大生命天数系数 = 3;
+        敌人.敌人攻击力基础值 = 0.5f + 0.25f * 档;
+        敌人.敌人攻击力天数系数 = 0.02f;
+        敌人.敌人防御力基础值 = 档;
+        敌人.敌人防御力天数系数 = 0.02f;
         敌人.敌人暴击倍率基础值 = 1.5f;
         敌人.敌人暴击倍率天数系数 = 0.01f;
         敌人.敌人暴击率 = 0.1f;

@@ -24,7 +24,9 @@ public class 战斗测试 : 游戏测试
         Assert.Contains("提示标题: 史莱姆", 画面);
         Assert.Contains("提示描述2: 史莱姆拦住了你的去路!", 画面);
 
-        执行("click 战斗逻辑 按钮结果", "wait 20");
+        执行("click 战斗逻辑 按钮结果");
+        战斗.当前魔法 = 100; // 第一次出手就施法
+        执行("wait 20");
         Assert.True(敌人血条.Instance.当前生命 < 敌人血条.Instance.最大生命);
         Assert.True(血条.Instance.当前生命 < 血条.Instance.最大生命);
         Assert.Contains("血条文本: " + System.Math.Ceiling(血条.Instance.当前生命) + "/180", 执行("show"));
@@ -65,7 +67,7 @@ public class 战斗测试 : 游戏测试
         执行("click 开始界面 开始游戏");
         玩家.金钱 = 500;
         玩家.生命药水数量 = 1;
-        玩家.全局血量 = 3;
+        玩家.全局血量 = 0.5f;
         执行("click 战斗按钮 进入战斗");
         打到结束();
         Assert.True(战斗.战斗结束面板.activeSelf);
