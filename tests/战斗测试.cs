@@ -104,6 +104,15 @@ public class 战斗测试 : 游戏测试
         执行("click 结局按钮9 结局故事9", "click 结局按钮9 离开结局", "click 审判按钮 进入战斗");
         Assert.Equal(104, 玩家.当前天数);
         Assert.IsType<杀毒软件>(战斗.出战敌人);
+
+        // 杀毒软件的隐藏奖励清掉迎接审判,回到主界面再选结局
+        执行("click 战斗逻辑 按钮结果");
+        击败敌人();
+        执行("click 战斗逻辑 获取通常战斗奖励", "click 战斗逻辑 按钮三奖励");
+        Assert.True(物体("结局面板").activeSelf);
+        执行("click 结局按钮9 结局故事9", "click 结局按钮9 离开结局", "click 审判按钮 进入战斗");
+        Assert.Equal(108, 玩家.当前天数);
+        Assert.IsType<杀毒软件>(战斗.出战敌人);
     }
 
     [Fact]
