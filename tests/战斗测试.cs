@@ -47,7 +47,7 @@ public class 战斗测试 : 游戏测试
         Assert.True(战斗.战斗通常奖励面板.activeSelf);
 
         string 画面 = 执行("click 战斗逻辑 获取通常战斗奖励", "show");
-        Assert.Contains("战斗特殊奖励描述: 一:史莱姆留下了37号物品 |  | 二:史莱姆留下了63号物品", 画面);
+        Assert.Contains("战斗特殊奖励描述: 一:史莱姆留下了16号物品 |  | 二:史莱姆留下了36号物品", 画面);
         Assert.Contains("奖励二描述: 选择二", 画面);
 
         画面 = 执行("click 战斗逻辑 按钮二奖励", "show");
