@@ -201,4 +201,27 @@ public class 战斗测试 : 游戏测试
             Assert.Contains("获得金币+" + 玩家.金钱, 执行("show"));
         }
     }
+
+    [Fact]
+    public void 敌人暴击不再加普攻_终极史莱姆减防不低于下限()
+    {
+        执行("click 主界面 进入战斗");
+        战斗.防御 = 0;
+        foreach (var (敌人, 倍率) in new (敌人数据, float)[] { (战斗.敌人列表.Select(e => e.GetComponent<买瓜商贩>()).First(c => c != null), 2.5f), (战斗.敌人列表.Select(e => e.GetComponent<斗宗强者>()).First(c => c != null), 3f) })
+        {
+            敌人.敌人攻击 = 10;
+            敌人.敌人暴击率 = 1;
+            float 生命 = 血条.Instance.当前生命;
+            敌人.攻击时();
+            Assert.Equal(生命 - 10 * 倍率, 血条.Instance.当前生命, 0.01f);
+        }
+
+        玩家.当前天数 = 161;
+        执行("click 战斗逻辑 返回主界面", "click 主界面 进入战斗");
+        var 史莱姆 = (终极史莱姆)战斗.出战敌人;
+        史莱姆.变身状态 = 2;
+        战斗.防御 = -20;
+        史莱姆.施法时();
+        Assert.Equal(-24, 战斗.防御);
+    }
 }

@@ -33,6 +33,7 @@ public class 斗宗强者 : 敌人数据
             MonoSingleton<声音管理组件>.Instance.PlaySound(2);
             当前魔力值 += 攻击恢复魔法 * 3;
             播放特效动画(2);
+            return;
         }
         MonoSingleton<血条>.Instance.玩家血条减少(敌人攻击 * (1f - MonoSingleton<战斗逻辑>.Instance.防御 / (MonoSingleton<战斗逻辑>.Instance.防御 + 25f)));
         MonoSingleton<声音管理组件>.Instance.PlaySound(0);

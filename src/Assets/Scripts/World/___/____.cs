@@ -34,6 +34,7 @@ public class 买瓜商贩 : 敌人数据
             MonoSingleton<声音管理组件>.Instance.PlaySound(1);
             //魔力值增加
             当前魔力值 += 攻击恢复魔法 * 2;
+            return;
         }
         //生命值减少
         MonoSingleton<血条>.Instance.玩家血条减少(敌人攻击 * (1 - MonoSingleton<战斗逻辑>.Instance.防御 / (MonoSingleton<战斗逻辑>.Instance.防御 + 25f)));

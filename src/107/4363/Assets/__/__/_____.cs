@@ -182,7 +182,7 @@ public class 终极史莱姆 : 敌人数据
             {
             MonoSingleton<血条>.Instance.玩家血条减少((敌人攻击*3) * (1 - MonoSingleton<战斗逻辑>.Instance.防御 / (MonoSingleton<战斗逻辑>.Instance.防御 + 50)));
             播放特效动画(9);
-                if (MonoSingleton<战斗逻辑>.Instance.防御 > -24)
+                if (MonoSingleton<战斗逻辑>.Instance.防御 - 5 > -24)
                 {
                     MonoSingleton<战斗逻辑>.Instance.防御 -= 5;
                 }
