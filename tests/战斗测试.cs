@@ -214,7 +214,8 @@ public class 战斗测试 : 游戏测试
     {
         执行("click 主界面 进入战斗");
         战斗.防御 = 0;
-        foreach (var (敌人, 倍率) in new (敌人数据, float)[] { (战斗.敌人列表.Select(e => e.GetComponent<买瓜商贩>()).First(c => c != null), 2.5f), (战斗.敌人列表.Select(e => e.GetComponent<斗宗强者>()).First(c => c != null), 3f) })
+        static 敌人数据 预制体<T>() where T : 敌人数据 => 战斗.敌人列表.Select(e => e.GetComponent<T>()).First(c => c != null);
+        foreach (var (敌人, 倍率) in new[] { (预制体<买瓜商贩>(), 2.5f), (预制体<斗宗强者>(), 3f) })
         {
             敌人.敌人攻击 = 10;
             敌人.敌人暴击率 = 1;
