@@ -97,7 +97,7 @@ public class 刻晴 : 敌人数据
         MonoSingleton<人物属性>.Instance.金钱-=1944;
         MonoSingleton<人物属性>.Instance.人物当前拥有物品编号.Remove(15);
         MonoSingleton<人物属性>.Instance.计时器速率+=0.2f;
-        MonoSingleton<人物属性>.Instance.人物当前拥有技能.Add(MonoSingleton<技能特效表>.Instance.特效列表[53].gameObject.GetComponent<技能>());
+        MonoSingleton<人物属性>.Instance.人物当前拥有技能.Add(MonoSingleton<技能特效表>.Instance.特效列表[53].GetComponent<技能>());
         MonoSingleton<人物属性>.Instance.人物当前拥有技能编号.Add(53);
         MonoSingleton<人物属性>.Instance.人物当前装备技能编号.Add(53);
     }

@@ -22,14 +22,14 @@ public class 大资本家 : 敌人数据
     {
         if (UnityEngine.Random.value < 敌人暴击率)
         {
-            MonoSingleton<血条>.Instance.玩家血条减少(敌人攻击 * 3f * (float)(1f - MonoSingleton<战斗逻辑>.Instance.防御 / (MonoSingleton<战斗逻辑>.Instance.防御 + 25f)));
+            MonoSingleton<血条>.Instance.玩家血条减少(敌人攻击 * 3f * (1f - MonoSingleton<战斗逻辑>.Instance.防御 / (MonoSingleton<战斗逻辑>.Instance.防御 + 25f)));
             MonoSingleton<声音管理组件>.Instance.PlaySound(9);
             当前魔力值 += 攻击恢复魔法 * 2;
             播放特效动画(2);
         }
         else
         {
-            MonoSingleton<血条>.Instance.玩家血条减少(敌人攻击 * (float)(1f - MonoSingleton<战斗逻辑>.Instance.防御 / (MonoSingleton<战斗逻辑>.Instance.防御 + 25f)));
+            MonoSingleton<血条>.Instance.玩家血条减少(敌人攻击 * (1f - MonoSingleton<战斗逻辑>.Instance.防御 / (MonoSingleton<战斗逻辑>.Instance.防御 + 25f)));
             MonoSingleton<声音管理组件>.Instance.PlaySound(6);
             播放特效动画(1);
             当前魔力值 += 攻击恢复魔法;

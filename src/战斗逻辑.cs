@@ -183,10 +183,10 @@ public class 战斗逻辑 : MonoSingleton<战斗逻辑>
         //人物属性处理
         if (MonoSingleton<人物属性>.Instance.人物当前拥有物品编号.Contains(42))
         {
-            敏捷 += (int)Math.Floor(((float)当前天数/10));
-            力量 += (int)Math.Floor(((float)当前天数 / 10));
-            体质 += (int)Math.Floor(((float)当前天数 / 10));
-            精神 += (int)Math.Floor(((float)当前天数 / 10));
+            敏捷 += 当前天数 / 10;
+            力量 += 当前天数 / 10;
+            体质 += 当前天数 / 10;
+            精神 += 当前天数 / 10;
         }
         属性增加二级属性();
         血量 = 血条文本.GetComponent<TMP_Text>();

@@ -10,9 +10,9 @@ public class 敌人血条 : MonoSingleton<敌人血条>
     {
         当前生命 -= 伤害值;
         float 预计量 = 血条图片.fillAmount;
-        float 计算量 = (float)当前生命 / (float)最大生命;
+        float 计算量 = 当前生命 / 最大生命;
         血条图片.fillAmount = 计算量;
-        GameObject gameObject = Instantiate(掉血特效预制体.gameObject, transform.parent);
+        GameObject gameObject = Instantiate(掉血特效预制体, transform.parent);
         gameObject.transform.SetAsFirstSibling();
         gameObject.GetComponent<血条特效>().初始化掉血特效(计算量, 预计量);
     }
@@ -29,9 +29,9 @@ public class 敌人血条 : MonoSingleton<敌人血条>
             yield return new WaitForSecondsRealtime(间隔时间);
             当前生命 -= 伤害值;
             float 预计量 = 血条图片.fillAmount;
-            float 计算量 = (float)当前生命 / (float)最大生命;
+            float 计算量 = 当前生命 / 最大生命;
             血条图片.fillAmount = 计算量;
-            GameObject gameObject = Instantiate(掉血特效预制体.gameObject, transform.parent);
+            GameObject gameObject = Instantiate(掉血特效预制体, transform.parent);
             gameObject.transform.SetAsFirstSibling();
             gameObject.GetComponent<血条特效>().初始化掉血特效(计算量, 预计量);
         }

@@ -25,7 +25,7 @@ public class 水刃 : 技能
             MonoSingleton<战斗逻辑>.Instance.出战敌人.当前魔力值 -= 3;
             MonoSingleton<战斗逻辑>.Instance.玩家出击动画.SetTrigger("出击");
             MonoSingleton<声音管理组件>.Instance.PlaySound(7, false, 50);
-            GameObject go2 = Instantiate(技能特效2, MonoSingleton<战斗逻辑>.Instance.敌人受击特效位置.position, Quaternion.identity) as GameObject;
+            GameObject go2 = Instantiate(技能特效2, MonoSingleton<战斗逻辑>.Instance.敌人受击特效位置.position, Quaternion.identity);
             go2.transform.SetParent(MonoSingleton<战斗逻辑>.Instance.敌人受击特效位置);
             go2.transform.SetAsFirstSibling();
             Destroy(go2, 0.3f);
@@ -38,7 +38,7 @@ public class 水刃 : 技能
         MonoSingleton<战斗逻辑>.Instance.当前魔法 += 1;
         MonoSingleton<声音管理组件>.Instance.PlaySound(0, false, 50);
         
-            GameObject go1 = Instantiate(技能特效, MonoSingleton<战斗逻辑>.Instance.敌人受击特效位置.position, Quaternion.identity) as GameObject;
+            GameObject go1 = Instantiate(技能特效, MonoSingleton<战斗逻辑>.Instance.敌人受击特效位置.position, Quaternion.identity);
             go1.transform.SetParent(MonoSingleton<战斗逻辑>.Instance.敌人受击特效位置);
             go1.transform.SetAsFirstSibling();
             Destroy(go1, 0.3f);

@@ -20,7 +20,7 @@ public class 水纳印 : 技能
             MonoSingleton<战斗逻辑>.Instance.精神 += 1;
             MonoSingleton<战斗逻辑>.Instance.获取精神时(1);
             MonoSingleton<声音管理组件>.Instance.PlaySound(16,false,50);
-            GameObject go = Instantiate(技能特效, MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置.position, Quaternion.identity) as GameObject;
+            GameObject go = Instantiate(技能特效, MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置.position, Quaternion.identity);
             go.transform.SetParent(MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置);
             go.transform.SetAsFirstSibling();
             Destroy(go, 0.5f);

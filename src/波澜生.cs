@@ -20,7 +20,7 @@ public class 波澜生 : 技能
         MonoSingleton<战斗逻辑>.Instance.出战敌人.敌人计时器 = 0;
         MonoSingleton<战斗逻辑>.Instance.玩家出击动画.SetTrigger("出击");
         MonoSingleton<声音管理组件>.Instance.PlaySound(11, false, 50);
-        GameObject go = Instantiate(技能特效, MonoSingleton<战斗逻辑>.Instance.敌人受击特效位置.position, Quaternion.identity) as GameObject;
+        GameObject go = Instantiate(技能特效, MonoSingleton<战斗逻辑>.Instance.敌人受击特效位置.position, Quaternion.identity);
         go.transform.SetParent(MonoSingleton<战斗逻辑>.Instance.敌人受击特效位置);
         go.transform.SetAsFirstSibling();
         Destroy(go, 0.5f);

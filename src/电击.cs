@@ -24,7 +24,7 @@ public class 电击 : 技能
             MonoSingleton<敌人血条>.Instance.敌人血条减少((MonoSingleton<血条>.Instance.最大生命 * 0.1f) * (MonoSingleton<战斗逻辑>.Instance.暴击倍率)*  (1 - MonoSingleton<战斗逻辑>.Instance.出战敌人.敌人防御 / (MonoSingleton<战斗逻辑>.Instance.出战敌人.敌人防御 + 25)));
             MonoSingleton<战斗逻辑>.Instance.玩家出击动画.SetTrigger("出击");
             MonoSingleton<声音管理组件>.Instance.PlaySound(8, false, 50);
-            GameObject go1 = Instantiate(技能特效2, MonoSingleton<战斗逻辑>.Instance.敌人受击特效位置.position, Quaternion.identity) as GameObject;
+            GameObject go1 = Instantiate(技能特效2, MonoSingleton<战斗逻辑>.Instance.敌人受击特效位置.position, Quaternion.identity);
             go1.transform.SetParent(MonoSingleton<战斗逻辑>.Instance.敌人受击特效位置);
             go1.transform.SetAsFirstSibling();
             Destroy(go1, 0.3f);
@@ -33,7 +33,7 @@ public class 电击 : 技能
         MonoSingleton<敌人血条>.Instance.敌人血条减少((MonoSingleton<血条>.Instance.最大生命 * 0.1f) *  (1 - MonoSingleton<战斗逻辑>.Instance.出战敌人.敌人防御 / (MonoSingleton<战斗逻辑>.Instance.出战敌人.敌人防御 + 25)));
         MonoSingleton<战斗逻辑>.Instance.玩家出击动画.SetTrigger("出击");
         MonoSingleton<声音管理组件>.Instance.PlaySound(4, false, 50);
-        GameObject go = Instantiate(技能特效, MonoSingleton<战斗逻辑>.Instance.敌人受击特效位置.position, Quaternion.identity) as GameObject;
+        GameObject go = Instantiate(技能特效, MonoSingleton<战斗逻辑>.Instance.敌人受击特效位置.position, Quaternion.identity);
         go.transform.SetParent(MonoSingleton<战斗逻辑>.Instance.敌人受击特效位置);
         go.transform.SetAsFirstSibling();
         MonoSingleton<战斗逻辑>.Instance.人物恢复((MonoSingleton<战斗逻辑>.Instance.出战敌人.敌人最大生命 * 0.01f) *  (MonoSingleton<战斗逻辑>.Instance.吸血比例)* (1 - MonoSingleton<战斗逻辑>.Instance.出战敌人.敌人防御 / (MonoSingleton<战斗逻辑>.Instance.出战敌人.敌人防御 + 25)));

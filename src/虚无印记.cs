@@ -23,7 +23,7 @@ public class 虚无印记 : 技能
         MonoSingleton<战斗逻辑>.Instance.获取精神时(4);
         MonoSingleton<战斗逻辑>.Instance.获取敏捷时(4);        
         MonoSingleton<声音管理组件>.Instance.PlaySound(19, false, 50);
-        GameObject go1 = Instantiate(技能特效, MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置.position, Quaternion.identity) as GameObject;
+        GameObject go1 = Instantiate(技能特效, MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置.position, Quaternion.identity);
         go1.transform.SetParent(MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置);
         go1.transform.SetAsFirstSibling();
         Destroy(go1, 0.7f);
@@ -39,7 +39,7 @@ public class 虚无印记 : 技能
         MonoSingleton<战斗逻辑>.Instance.获取精神时(1);
         MonoSingleton<战斗逻辑>.Instance.获取敏捷时(1);
         MonoSingleton<声音管理组件>.Instance.PlaySound(19, false, 50);
-        GameObject go1 = Instantiate(技能特效, MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置.position, Quaternion.identity) as GameObject;
+        GameObject go1 = Instantiate(技能特效, MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置.position, Quaternion.identity);
         go1.transform.SetParent(MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置);
         go1.transform.SetAsFirstSibling();
         Destroy(go1, 0.7f);
@@ -54,7 +54,7 @@ public class 虚无印记 : 技能
         MonoSingleton<战斗逻辑>.Instance.获取精神时(1);
         MonoSingleton<战斗逻辑>.Instance.获取敏捷时(1);
         MonoSingleton<声音管理组件>.Instance.PlaySound(19, false, 50);
-        GameObject go1 = Instantiate(技能特效, MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置.position, Quaternion.identity) as GameObject;
+        GameObject go1 = Instantiate(技能特效, MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置.position, Quaternion.identity);
         go1.transform.SetParent(MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置);
         go1.transform.SetAsFirstSibling();
         Destroy(go1, 0.7f);

@@ -19,7 +19,7 @@ public class 虚无裂隙 : 技能
         MonoSingleton<敌人血条>.Instance.敌人血条减少(((MonoSingleton<战斗逻辑>.Instance.力量 + MonoSingleton<战斗逻辑>.Instance.敏捷 + MonoSingleton<战斗逻辑>.Instance.体质 + MonoSingleton<战斗逻辑>.Instance.精神)) * (1 - MonoSingleton<战斗逻辑>.Instance.出战敌人.敌人防御 / (MonoSingleton<战斗逻辑>.Instance.出战敌人.敌人防御 + 25)));
         MonoSingleton<声音管理组件>.Instance.PlaySound(4, false, 50);
 
-        GameObject go = Instantiate(技能特效, MonoSingleton<战斗逻辑>.Instance.敌人受击特效位置.position, Quaternion.identity) as GameObject;
+        GameObject go = Instantiate(技能特效, MonoSingleton<战斗逻辑>.Instance.敌人受击特效位置.position, Quaternion.identity);
         go.transform.SetParent(MonoSingleton<战斗逻辑>.Instance.敌人受击特效位置);
         go.transform.SetAsFirstSibling();
         Destroy(go, 0.5f);

@@ -13,9 +13,9 @@ public class 血条 : MonoSingleton<血条>
     {
         当前生命 -= 伤害值;
         float 预计值 = 血条图片.fillAmount;
-        float 计算值 = (float)当前生命 / (float)最大生命;
+        float 计算值 = 当前生命 / 最大生命;
         血条图片.fillAmount = 计算值;
-        GameObject gameObject = Instantiate(掉血特效预制体.gameObject, transform.parent);
+        GameObject gameObject = Instantiate(掉血特效预制体, transform.parent);
         gameObject.transform.SetAsFirstSibling();
         gameObject.GetComponent<血条特效>().初始化掉血特效(计算值, 预计值);
         print(gameObject.transform.parent);
@@ -26,7 +26,7 @@ public class 血条 : MonoSingleton<血条>
     {
         当前生命 -= 伤害值;
         float 预计值 = 血条图片.fillAmount;
-        float 计算值 = (float)当前生命 / (float)最大生命;
+        float 计算值 = 当前生命 / 最大生命;
         血条图片.fillAmount = 计算值;
     }
     #endregion
@@ -44,9 +44,9 @@ public class 血条 : MonoSingleton<血条>
             yield return new WaitForSecondsRealtime(间隔时间);
             当前生命 -= 伤害值;
             float 预计值 = 血条图片.fillAmount;
-            float 计算值 = (float)当前生命 / (float)最大生命;
+            float 计算值 = 当前生命 / 最大生命;
             血条图片.fillAmount = 计算值;
-            GameObject gameObject = Instantiate(掉血特效预制体.gameObject, transform.parent);
+            GameObject gameObject = Instantiate(掉血特效预制体, transform.parent);
             gameObject.transform.SetAsFirstSibling();
             gameObject.GetComponent<血条特效>().初始化掉血特效(计算值, 预计值);
         }

@@ -47,7 +47,6 @@ namespace UnityEngine
         internal bool kept;
         public bool activeSelf { get; private set; } = true;
         public Transform transform { get; }
-        public GameObject gameObject => this;
 
         public GameObject(string name)
         {
