@@ -12,9 +12,9 @@ public class 敌人血条 : MonoSingleton<敌人血条>
         float 预计量 = 血条图片.fillAmount;
         float 计算量 = 当前生命 / 最大生命;
         血条图片.fillAmount = 计算量;
-        GameObject gameObject = Instantiate(掉血特效预制体, transform.parent);
-        gameObject.transform.SetAsFirstSibling();
-        gameObject.GetComponent<血条特效>().初始化掉血特效(计算量, 预计量);
+        GameObject 掉血特效 = Instantiate(掉血特效预制体, transform.parent);
+        掉血特效.transform.SetAsFirstSibling();
+        掉血特效.GetComponent<血条特效>().初始化掉血特效(计算量, 预计量);
     }
 
     public void 敌人血条间隔减少(float 伤害值, int 伤害次数, float 间隔时间)
@@ -31,9 +31,9 @@ public class 敌人血条 : MonoSingleton<敌人血条>
             float 预计量 = 血条图片.fillAmount;
             float 计算量 = 当前生命 / 最大生命;
             血条图片.fillAmount = 计算量;
-            GameObject gameObject = Instantiate(掉血特效预制体, transform.parent);
-            gameObject.transform.SetAsFirstSibling();
-            gameObject.GetComponent<血条特效>().初始化掉血特效(计算量, 预计量);
+            GameObject 掉血特效 = Instantiate(掉血特效预制体, transform.parent);
+            掉血特效.transform.SetAsFirstSibling();
+            掉血特效.GetComponent<血条特效>().初始化掉血特效(计算量, 预计量);
         }
     }
 }

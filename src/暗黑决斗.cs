@@ -115,52 +115,52 @@ public class 暗黑决斗 : 敌人数据
         switch (特效编号)
         {
             case 1:
-                GameObject gameObject = UnityEngine.Object.Instantiate<GameObject>(this.特效列表[0], MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置.position, Quaternion.identity);
-                gameObject.transform.SetParent(MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置);
-                gameObject.transform.SetAsFirstSibling();
-                UnityEngine.Object.Destroy(gameObject, 0.5f);
+                GameObject 特效1 = Instantiate(特效列表[0], MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置.position, Quaternion.identity);
+                特效1.transform.SetParent(MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置);
+                特效1.transform.SetAsFirstSibling();
+                Destroy(特效1, 0.5f);
                 return;
             case 2:
-                GameObject gameObject2 = UnityEngine.Object.Instantiate<GameObject>(this.特效列表[1], MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置.position, Quaternion.identity);
-                gameObject2.transform.SetParent(MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置);
-                gameObject2.transform.SetAsFirstSibling();
-                UnityEngine.Object.Destroy(gameObject2, 0.5f);
+                GameObject 特效2 = Instantiate(特效列表[1], MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置.position, Quaternion.identity);
+                特效2.transform.SetParent(MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置);
+                特效2.transform.SetAsFirstSibling();
+                Destroy(特效2, 0.5f);
                 return;
             case 3:
-                GameObject gameObject3 = UnityEngine.Object.Instantiate<GameObject>(this.特效列表[2], MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置.position, Quaternion.identity);
-                gameObject3.transform.SetParent(MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置);
-                gameObject3.transform.SetAsFirstSibling();
-                UnityEngine.Object.Destroy(gameObject3, 0.5f);
+                GameObject 特效3 = Instantiate(特效列表[2], MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置.position, Quaternion.identity);
+                特效3.transform.SetParent(MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置);
+                特效3.transform.SetAsFirstSibling();
+                Destroy(特效3, 0.5f);
                 return;
             case 4:
-                GameObject gameObject4 = UnityEngine.Object.Instantiate<GameObject>(this.特效列表[3], MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置.position, Quaternion.identity);
-                gameObject4.transform.SetParent(MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置);
-                gameObject4.transform.SetAsFirstSibling();
-                UnityEngine.Object.Destroy(gameObject4, 0.5f);
+                GameObject 特效4 = Instantiate(特效列表[3], MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置.position, Quaternion.identity);
+                特效4.transform.SetParent(MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置);
+                特效4.transform.SetAsFirstSibling();
+                Destroy(特效4, 0.5f);
                 return;
             case 5:
-                GameObject gameObject5 = UnityEngine.Object.Instantiate<GameObject>(this.特效列表[4], MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置.position, Quaternion.identity);
-                gameObject5.transform.SetParent(MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置);
-                gameObject5.transform.SetAsFirstSibling();
-                UnityEngine.Object.Destroy(gameObject5, 0.5f);
+                GameObject 特效5 = Instantiate(特效列表[4], MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置.position, Quaternion.identity);
+                特效5.transform.SetParent(MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置);
+                特效5.transform.SetAsFirstSibling();
+                Destroy(特效5, 0.5f);
                 return;
             case 6:
-                GameObject gameObject6 = UnityEngine.Object.Instantiate<GameObject>(this.特效列表[5], MonoSingleton<战斗逻辑>.Instance.敌人受击特效位置.position, Quaternion.identity);
-                gameObject6.transform.SetParent(MonoSingleton<战斗逻辑>.Instance.敌人受击特效位置);
-                gameObject6.transform.SetAsFirstSibling();
-                UnityEngine.Object.Destroy(gameObject6, 0.5f);
+                GameObject 特效6 = Instantiate(特效列表[5], MonoSingleton<战斗逻辑>.Instance.敌人受击特效位置.position, Quaternion.identity);
+                特效6.transform.SetParent(MonoSingleton<战斗逻辑>.Instance.敌人受击特效位置);
+                特效6.transform.SetAsFirstSibling();
+                Destroy(特效6, 0.5f);
                 return;
             case 7:
-                GameObject gameObject7 = UnityEngine.Object.Instantiate<GameObject>(this.特效列表[6], MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置.position, Quaternion.identity);
-                gameObject7.transform.SetParent(MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置);
-                gameObject7.transform.SetAsFirstSibling();
-                UnityEngine.Object.Destroy(gameObject7, 0.5f);
+                GameObject 特效7 = Instantiate(特效列表[6], MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置.position, Quaternion.identity);
+                特效7.transform.SetParent(MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置);
+                特效7.transform.SetAsFirstSibling();
+                Destroy(特效7, 0.5f);
                 return;
             case 8:
-                GameObject gameObject8 = UnityEngine.Object.Instantiate<GameObject>(this.特效列表[7], MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置.position, Quaternion.identity);
-                gameObject8.transform.SetParent(MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置);
-                gameObject8.transform.SetAsFirstSibling();
-                UnityEngine.Object.Destroy(gameObject8, 0.5f);
+                GameObject 特效8 = Instantiate(特效列表[7], MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置.position, Quaternion.identity);
+                特效8.transform.SetParent(MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置);
+                特效8.transform.SetAsFirstSibling();
+                Destroy(特效8, 0.5f);
                 return;
             default:
                 return;

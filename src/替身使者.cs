@@ -64,22 +64,22 @@ public class 替身使者 : 敌人数据
 		switch (特效编号)
 		{
 			case 1:
-				GameObject gameObject = UnityEngine.Object.Instantiate<GameObject>(this.特效列表[0], MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置.position, Quaternion.identity);
-				gameObject.transform.SetParent(MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置);
-				gameObject.transform.SetAsFirstSibling();
-				UnityEngine.Object.Destroy(gameObject, 0.5f);
+				GameObject 特效1 = Instantiate(特效列表[0], MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置.position, Quaternion.identity);
+				特效1.transform.SetParent(MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置);
+				特效1.transform.SetAsFirstSibling();
+				Destroy(特效1, 0.5f);
 				return;
 			case 2:
-				GameObject gameObject2 = UnityEngine.Object.Instantiate<GameObject>(this.特效列表[1], MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置.position, Quaternion.identity);
-				gameObject2.transform.SetParent(MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置);
-				gameObject2.transform.SetAsFirstSibling();
-				UnityEngine.Object.Destroy(gameObject2, 0.53f);
+				GameObject 特效2 = Instantiate(特效列表[1], MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置.position, Quaternion.identity);
+				特效2.transform.SetParent(MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置);
+				特效2.transform.SetAsFirstSibling();
+				Destroy(特效2, 0.53f);
 				return;
 			case 3:
-				GameObject gameObject3 = UnityEngine.Object.Instantiate<GameObject>(this.特效列表[2], MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置.position, Quaternion.identity);
-				gameObject3.transform.SetParent(MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置);
-				gameObject3.transform.SetAsFirstSibling();
-				UnityEngine.Object.Destroy(gameObject3, 0.53f);
+				GameObject 特效3 = Instantiate(特效列表[2], MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置.position, Quaternion.identity);
+				特效3.transform.SetParent(MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置);
+				特效3.transform.SetAsFirstSibling();
+				Destroy(特效3, 0.53f);
 				return;
 			default:
 				return;

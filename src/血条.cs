@@ -15,10 +15,10 @@ public class 血条 : MonoSingleton<血条>
         float 预计值 = 血条图片.fillAmount;
         float 计算值 = 当前生命 / 最大生命;
         血条图片.fillAmount = 计算值;
-        GameObject gameObject = Instantiate(掉血特效预制体, transform.parent);
-        gameObject.transform.SetAsFirstSibling();
-        gameObject.GetComponent<血条特效>().初始化掉血特效(计算值, 预计值);
-        print(gameObject.transform.parent);
+        GameObject 掉血特效 = Instantiate(掉血特效预制体, transform.parent);
+        掉血特效.transform.SetAsFirstSibling();
+        掉血特效.GetComponent<血条特效>().初始化掉血特效(计算值, 预计值);
+        print(掉血特效.transform.parent);
     }
     #endregion
     #region 血条按时间减少
@@ -46,9 +46,9 @@ public class 血条 : MonoSingleton<血条>
             float 预计值 = 血条图片.fillAmount;
             float 计算值 = 当前生命 / 最大生命;
             血条图片.fillAmount = 计算值;
-            GameObject gameObject = Instantiate(掉血特效预制体, transform.parent);
-            gameObject.transform.SetAsFirstSibling();
-            gameObject.GetComponent<血条特效>().初始化掉血特效(计算值, 预计值);
+            GameObject 掉血特效 = Instantiate(掉血特效预制体, transform.parent);
+            掉血特效.transform.SetAsFirstSibling();
+            掉血特效.GetComponent<血条特效>().初始化掉血特效(计算值, 预计值);
         }
     }
     #endregion

@@ -57,66 +57,66 @@ public class 大帝血 : 敌人数据
 		{
 			case 1:
 				{
-					GameObject go = UnityEngine.Object.Instantiate(特效列表[0], MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置.position, UnityEngine.Quaternion.identity);
+					GameObject go = Instantiate(特效列表[0], MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置.position, Quaternion.identity);
 					go.transform.SetParent(MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置);
 					go.transform.SetAsFirstSibling();
-					UnityEngine.Object.Destroy(go, 0.5f);
+					Destroy(go, 0.5f);
 					break;
 				}
 			case 2:
 				{
-					GameObject go = UnityEngine.Object.Instantiate(特效列表[1], MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置.position, UnityEngine.Quaternion.identity);
+					GameObject go = Instantiate(特效列表[1], MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置.position, Quaternion.identity);
 					go.transform.SetParent(MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置);
 					go.transform.SetAsFirstSibling();
-					UnityEngine.Object.Destroy(go, 0.5f);
+					Destroy(go, 0.5f);
 					break;
 				}
 			case 3:
 				{
-					GameObject go = UnityEngine.Object.Instantiate(特效列表[2], MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置.position, UnityEngine.Quaternion.identity);
+					GameObject go = Instantiate(特效列表[2], MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置.position, Quaternion.identity);
 					go.transform.SetParent(MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置.transform);
 					go.transform.SetAsFirstSibling();
-					UnityEngine.Object.Destroy(go, 0.5f);
+					Destroy(go, 0.5f);
 					break;
 				}
 			case 4:
 				{
-					GameObject go = UnityEngine.Object.Instantiate(特效列表[3], MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置.position, UnityEngine.Quaternion.identity);
+					GameObject go = Instantiate(特效列表[3], MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置.position, Quaternion.identity);
 					go.transform.SetParent(MonoSingleton<战斗逻辑>.Instance.敌人受击特效位置.transform);
 					go.transform.SetAsFirstSibling();
-					UnityEngine.Object.Destroy(go, 0.5f);
+					Destroy(go, 0.5f);
 					break;
 				}
 			case 5:
 				{
-					GameObject go = UnityEngine.Object.Instantiate(特效列表[4], MonoSingleton<战斗逻辑>.Instance.敌人受击特效位置.position, UnityEngine.Quaternion.identity);
+					GameObject go = Instantiate(特效列表[4], MonoSingleton<战斗逻辑>.Instance.敌人受击特效位置.position, Quaternion.identity);
 					go.transform.SetParent(MonoSingleton<战斗逻辑>.Instance.敌人受击特效位置.transform);
 					go.transform.SetAsFirstSibling();
-					UnityEngine.Object.Destroy(go, 0.5f);
+					Destroy(go, 0.5f);
 					break;
 				}
 			case 6:
 				{
-					GameObject go = UnityEngine.Object.Instantiate(特效列表[5], MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置.position, UnityEngine.Quaternion.identity);
+					GameObject go = Instantiate(特效列表[5], MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置.position, Quaternion.identity);
 					go.transform.SetParent(MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置.transform);
 					go.transform.SetAsFirstSibling();
-					UnityEngine.Object.Destroy(go, 0.5f);
+					Destroy(go, 0.5f);
 					break;
 				}
 			case 7:
 				{
-					GameObject go = UnityEngine.Object.Instantiate(特效列表[6], MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置.position, UnityEngine.Quaternion.identity);
+					GameObject go = Instantiate(特效列表[6], MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置.position, Quaternion.identity);
 					go.transform.SetParent(MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置.transform);
 					go.transform.SetAsFirstSibling();
-					UnityEngine.Object.Destroy(go, 0.5f);
+					Destroy(go, 0.5f);
 					break;
 				}
 			case 8:
 				{
-					GameObject go = UnityEngine.Object.Instantiate(特效列表[7], MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置.position, UnityEngine.Quaternion.identity);
+					GameObject go = Instantiate(特效列表[7], MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置.position, Quaternion.identity);
 					go.transform.SetParent(MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置.transform);
 					go.transform.SetAsFirstSibling();
-					UnityEngine.Object.Destroy(go, 0.5f);
+					Destroy(go, 0.5f);
 					break;
 				}
 		}

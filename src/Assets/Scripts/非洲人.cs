@@ -41,26 +41,26 @@ public class 非洲人 : 敌人数据
 		{
 			case 1:
 				{
-					GameObject go = UnityEngine.Object.Instantiate(特效列表[0], MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置.position, UnityEngine.Quaternion.identity);
+					GameObject go = Instantiate(特效列表[0], MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置.position, Quaternion.identity);
 					go.transform.SetParent(MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置);
 					go.transform.SetAsFirstSibling();
-					UnityEngine.Object.Destroy(go, 0.5f);
+					Destroy(go, 0.5f);
 					break;
 				}
 			case 2:
 				{
-					GameObject go = UnityEngine.Object.Instantiate(特效列表[1], MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置.position, UnityEngine.Quaternion.identity);
+					GameObject go = Instantiate(特效列表[1], MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置.position, Quaternion.identity);
 					go.transform.SetParent(MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置);
 					go.transform.SetAsFirstSibling();
-					UnityEngine.Object.Destroy(go, 0.53f);
+					Destroy(go, 0.53f);
 					break;
 				}
 			case 3:
 				{
-					GameObject go = UnityEngine.Object.Instantiate(特效列表[2], MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置.position, UnityEngine.Quaternion.identity);
+					GameObject go = Instantiate(特效列表[2], MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置.position, Quaternion.identity);
 					go.transform.SetParent(MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置);
 					go.transform.SetAsFirstSibling();
-					UnityEngine.Object.Destroy(go, 0.53f);
+					Destroy(go, 0.53f);
 					break;
 				}
 		}
