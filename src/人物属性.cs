@@ -475,9 +475,9 @@ public class 人物属性 : MonoSingleton<人物属性>
         攻击间隔 -= 减少量;
     }
     //获取吸血比例
-    public void 获取吸血比例(float 减少量)
+    public void 获取吸血比例(float 获得量)
     {
-        吸血比例 += 减少量;
+        吸血比例 += 获得量;
     }
 
     public void 获取技能点(int 获得量)

@@ -9,10 +9,10 @@ public class 血条特效 : MonoBehaviour
     public Image 遮罩图片;
     public Animator 血条特效动画;
 
-    public void 初始化掉血特效(float cur, float pre)
+    public void 初始化掉血特效(float 当前值, float 之前值)
     {
-        未遮罩图片.fillAmount = cur;
-        遮罩图片.fillAmount = pre;
+        未遮罩图片.fillAmount = 当前值;
+        遮罩图片.fillAmount = 之前值;
         血条特效动画.SetBool("Show", true);
         StartCoroutine(飘血());
     }
@@ -29,9 +29,9 @@ public class 血条特效 : MonoBehaviour
         }
     }
 
-    void 飘血特效(float a)
+    void 飘血特效(float 飘血速度)
     {
-        transform.position += Vector3.up * a * Time.deltaTime;
+        transform.position += Vector3.up * 飘血速度 * Time.deltaTime;
     }
 
     public void 摧毁物体()
