@@ -335,9 +335,7 @@ public class 商店按钮 : MonoBehaviour
     {
         if (人物属性.Instance.金钱 >= 400)
         {
-            float 攻击无视;
-            攻击无视 = 2f;
-            人物属性.Instance.获取无视防御(攻击无视);
+            人物属性.Instance.获取无视防御(2f);
             人物属性.Instance.金钱 -= 400;
             主界面.Instance.刷新界面();
             提示面板.SetActive(true);
@@ -367,9 +365,7 @@ public class 商店按钮 : MonoBehaviour
     {
         if (人物属性.Instance.金钱 >= 600)
         {
-            float 攻击吸血;
-            攻击吸血 = 0.02f;
-            人物属性.Instance.获取吸血比例(攻击吸血);
+            人物属性.Instance.获取吸血比例(0.02f);
             人物属性.Instance.金钱 -= 600;
             主界面.Instance.刷新界面();
             提示面板.SetActive(true);
@@ -470,9 +466,7 @@ public class 商店按钮 : MonoBehaviour
     {
         if (人物属性.Instance.金钱 >= 500)
         {
-            float 计时器速率;
-            计时器速率 = 0.04f;
-            人物属性.Instance.获取计时器速率(计时器速率);
+            人物属性.Instance.获取计时器速率(0.04f);
             人物属性.Instance.金钱 -= 500;
             主界面.Instance.刷新界面();
             提示面板.SetActive(true);
@@ -535,9 +529,7 @@ public class 商店按钮 : MonoBehaviour
     {
         if (人物属性.Instance.金钱 >= 100)
         {
-            int 药水数量;
-            药水数量 = 1;
-            人物属性.Instance.获取生命药水数量(药水数量);
+            人物属性.Instance.获取生命药水数量(1);
             人物属性.Instance.金钱 -= 100;
             主界面.Instance.刷新界面();
             提示面板.SetActive(true);
@@ -550,9 +542,7 @@ public class 商店按钮 : MonoBehaviour
     {
         if (人物属性.Instance.金钱 >= 110)
         {
-            int 药水数量;
-            药水数量 = 1;
-            人物属性.Instance.获取生命药水数量(药水数量);
+            人物属性.Instance.获取生命药水数量(1);
             人物属性.Instance.金钱 -= 110;
             主界面.Instance.刷新界面();
             提示面板.SetActive(true);
@@ -565,9 +555,7 @@ public class 商店按钮 : MonoBehaviour
     {
         if (人物属性.Instance.金钱 >= 120)
         {
-            int 药水数量;
-            药水数量 = 1;
-            人物属性.Instance.获取生命药水数量(药水数量);
+            人物属性.Instance.获取生命药水数量(1);
             人物属性.Instance.金钱 -= 120;
             主界面.Instance.刷新界面();
             提示面板.SetActive(true);
@@ -590,9 +578,7 @@ public class 商店按钮 : MonoBehaviour
     {
         if (人物属性.Instance.金钱 >= 10)
         {
-            int 药水数量;
-            药水数量 = 1;
-            人物属性.Instance.获取魔法药水数量(药水数量);
+            人物属性.Instance.获取魔法药水数量(1);
             人物属性.Instance.金钱 -= 10;
             主界面.Instance.刷新界面();
             提示面板.SetActive(true);
@@ -605,9 +591,7 @@ public class 商店按钮 : MonoBehaviour
     {
         if (人物属性.Instance.金钱 >= 15)
         {
-            int 药水数量;
-            药水数量 = 1;
-            人物属性.Instance.获取魔法药水数量(药水数量);
+            人物属性.Instance.获取魔法药水数量(1);
             人物属性.Instance.金钱 -= 15;
             主界面.Instance.刷新界面();
             提示面板.SetActive(true);
@@ -620,9 +604,7 @@ public class 商店按钮 : MonoBehaviour
     {
         if (人物属性.Instance.金钱 >= 20)
         {
-            int 药水数量;
-            药水数量 = 1;
-            人物属性.Instance.获取魔法药水数量(药水数量);
+            人物属性.Instance.获取魔法药水数量(1);
             人物属性.Instance.金钱 -= 20;
             主界面.Instance.刷新界面();
             提示面板.SetActive(true);
@@ -638,9 +620,7 @@ public class 商店按钮 : MonoBehaviour
     {
         if (人物属性.Instance.金钱 >= 100)
         {
-            float 药水冷却;
-            药水冷却 = 0.5f;
-            人物属性.Instance.获取生命药水冷却(药水冷却);
+            人物属性.Instance.获取生命药水冷却(0.5f);
             人物属性.Instance.生命冷却购买次数1 += 1;
             人物属性.Instance.金钱 -= 100;
             主界面.Instance.刷新界面();
@@ -655,9 +635,7 @@ public class 商店按钮 : MonoBehaviour
     {
         if (人物属性.Instance.金钱 >= 150)
         {
-            float 药水冷却;
-            药水冷却 = 0.5f;
-            人物属性.Instance.获取生命药水冷却(药水冷却);
+            人物属性.Instance.获取生命药水冷却(0.5f);
             人物属性.Instance.生命冷却购买次数1 += 1;
             人物属性.Instance.金钱 -= 150;
             主界面.Instance.刷新界面();
@@ -672,9 +650,7 @@ public class 商店按钮 : MonoBehaviour
     {
         if (人物属性.Instance.金钱 >= 200)
         {
-            float 药水冷却;
-            药水冷却 = 0.5f;
-            人物属性.Instance.获取生命药水冷却(药水冷却);
+            人物属性.Instance.获取生命药水冷却(0.5f);
             人物属性.Instance.生命冷却购买次数1 += 1;
             人物属性.Instance.金钱 -= 200;
             主界面.Instance.刷新界面();
@@ -692,9 +668,7 @@ public class 商店按钮 : MonoBehaviour
     {
         if (人物属性.Instance.金钱 >= 100)
         {
-            float 药水冷却;
-            药水冷却 = 0.5f;
-            人物属性.Instance.获取魔法药水冷却(药水冷却);
+            人物属性.Instance.获取魔法药水冷却(0.5f);
             人物属性.Instance.魔法冷却购买次数 += 1;
             人物属性.Instance.金钱 -= 100;
             主界面.Instance.刷新界面();
@@ -709,9 +683,7 @@ public class 商店按钮 : MonoBehaviour
     {
         if (人物属性.Instance.金钱 >= 150)
         {
-            float 药水冷却;
-            药水冷却 = 0.5f;
-            人物属性.Instance.获取魔法药水冷却(药水冷却);
+            人物属性.Instance.获取魔法药水冷却(0.5f);
             人物属性.Instance.魔法冷却购买次数 += 1;
             人物属性.Instance.金钱 -= 150;
             主界面.Instance.刷新界面();
@@ -726,9 +698,7 @@ public class 商店按钮 : MonoBehaviour
     {
         if (人物属性.Instance.金钱 >= 200)
         {
-            float 药水冷却;
-            药水冷却 = 0.5f;
-            人物属性.Instance.获取魔法药水冷却(药水冷却);
+            人物属性.Instance.获取魔法药水冷却(0.5f);
             人物属性.Instance.魔法冷却购买次数 += 1;
             人物属性.Instance.金钱 -= 200;
             主界面.Instance.刷新界面();
@@ -770,9 +740,7 @@ public class 商店按钮 : MonoBehaviour
     {
         if (人物属性.Instance.金钱 >= 100)
         {
-            float 药水回蓝;
-            药水回蓝 = 2;
-            人物属性.Instance.获取魔法药水恢复量(药水回蓝);
+            人物属性.Instance.获取魔法药水恢复量(2);
             人物属性.Instance.金钱 -= 100;
             主界面.Instance.刷新界面();
             提示面板.SetActive(true);
@@ -785,9 +753,7 @@ public class 商店按钮 : MonoBehaviour
     {
         if (人物属性.Instance.金钱 >= 800)
         {
-            float 药水回复生命;
-            药水回复生命 = 0.01f;
-            人物属性.Instance.获取生命药水增加生命回复(药水回复生命);
+            人物属性.Instance.获取生命药水增加生命回复(0.01f);
             人物属性.Instance.金钱 -= 800;
             主界面.Instance.刷新界面();
             提示面板.SetActive(true);
@@ -800,15 +766,11 @@ public class 商店按钮 : MonoBehaviour
     {
         if (人物属性.Instance.金钱 >= 200)
         {
-            float 药水降低魔法;
-            药水降低魔法 = 5;
-            人物属性.Instance.获取生命药水减少魔法值(药水降低魔法);
+            人物属性.Instance.获取生命药水减少魔法值(5);
             float 药水增加冷却;
             药水增加冷却 = 1;
             人物属性.Instance.获取生命药水冷却(药水增加冷却);
-            float 药水增加恢复量;
-            药水增加恢复量 = 20;
-            人物属性.Instance.获取药水恢复最大生命值比例(药水增加恢复量);
+            人物属性.Instance.获取药水恢复最大生命值比例(20);
 
             人物属性.Instance.金钱 -= 200;
             人物属性.Instance.生命冷却购买次数2 += 1;
@@ -824,9 +786,7 @@ public class 商店按钮 : MonoBehaviour
     {
         if (人物属性.Instance.金钱 >= 150)
         {
-            float 药水增加恢复量;
-            药水增加恢复量 = 10;
-            人物属性.Instance.获取药水恢复最大生命值比例(药水增加恢复量);
+            人物属性.Instance.获取药水恢复最大生命值比例(10);
             人物属性.Instance.金钱 -= 150;
             主界面.Instance.刷新界面();
             提示面板.SetActive(true);
@@ -840,9 +800,7 @@ public class 商店按钮 : MonoBehaviour
     {
         if (人物属性.Instance.金钱 >= 1000)
         {
-            float 药水回复魔法;
-            药水回复魔法 = 1f;
-            人物属性.Instance.获取魔法药水增加能量恢复(药水回复魔法);
+            人物属性.Instance.获取魔法药水增加能量恢复(1f);
             人物属性.Instance.金钱 -= 1000;
             主界面.Instance.刷新界面();
             提示面板.SetActive(true);
@@ -855,12 +813,8 @@ public class 商店按钮 : MonoBehaviour
     {
         if (人物属性.Instance.金钱 >= 300)
         {
-            float 药水回复魔法;
-            药水回复魔法 = 10;
-            人物属性.Instance.获取魔法药水恢复量(药水回复魔法);
-            float 药水降低生命值;
-            药水降低生命值 = 10;
-            人物属性.Instance.获取魔法药水降低生命值(药水降低生命值);
+            人物属性.Instance.获取魔法药水恢复量(10);
+            人物属性.Instance.获取魔法药水降低生命值(10);
             人物属性.Instance.金钱 -= 300;
             主界面.Instance.刷新界面();
             提示面板.SetActive(true);
@@ -873,9 +827,7 @@ public class 商店按钮 : MonoBehaviour
     {
         if (人物属性.Instance.金钱 >= 400)
         {
-            float 药水回复魔法;
-            药水回复魔法 = 2f;
-            人物属性.Instance.获取魔法药水增加全属性(药水回复魔法);
+            人物属性.Instance.获取魔法药水增加全属性(2f);
             人物属性.Instance.金钱 -= 400;
             主界面.Instance.刷新界面();
             提示面板.SetActive(true);
