@@ -25,7 +25,6 @@ public class 血条 : MonoSingleton<血条>
     public void 玩家血条减少(float 伤害值,int 时间)
     {
         当前生命 -= 伤害值;
-        float 预计值 = 血条图片.fillAmount;
         float 计算值 = 当前生命 / 最大生命;
         血条图片.fillAmount = 计算值;
     }
