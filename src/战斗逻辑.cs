@@ -544,7 +544,7 @@ public class 战斗逻辑 : MonoSingleton<战斗逻辑>
                 战斗通常奖励描述.GetComponent<TMP_Text>().text = "战斗结束\n获取1技能点\n获得金币+" + 获取金钱.ToString();
                 战斗通常奖励面板.SetActive(true);
             }
-            else if (当前天数 <= 100 || 当前天数 > 65) {
+            else if (当前天数 <= 100 && 当前天数 > 65) {
                 int 获取金钱 = UnityEngine.Random.Range(100, 250) + MonoSingleton<人物属性>.Instance.当前天数 * 3 + MonoSingleton<人物属性>.Instance.杀敌额外金钱;
                 MonoSingleton<人物属性>.Instance.金钱 += 获取金钱;
                 战斗通常奖励描述.GetComponent<TMP_Text>().text = "战斗结束\n获得金币+" + 获取金钱.ToString();
@@ -598,9 +598,9 @@ public class 战斗逻辑 : MonoSingleton<战斗逻辑>
     public IEnumerator 改变值过几秒恢复(敌人数据 敌人 ,float 改变量, float 改变时间)
     {
         float 暂时储存 = 敌人.计时器速率;
-        敌人.计时器速率 = 0;
+        敌人.计时器速率 -= 暂时储存;
         yield return new WaitForSeconds(改变时间);
-        敌人.计时器速率 = 暂时储存;
+        敌人.计时器速率 += 暂时储存;
     }
     /// <summary>
     /// 希望几秒钟之后影响这个东西
@@ -684,7 +684,7 @@ public class 战斗逻辑 : MonoSingleton<战斗逻辑>
         if (生命药水计时器 >= 生命药水冷却 && MonoSingleton<人物属性>.Instance.生命药水数量 > 0)
         {
             MonoSingleton<血条>.Instance.当前生命 += 100;//回复基础数值
-            MonoSingleton<血条>.Instance.当前生命 += MonoSingleton<人物属性>.Instance.生命药水恢复最大生命值比例;
+            MonoSingleton<血条>.Instance.当前生命 += MonoSingleton<人物属性>.Instance.生命药水恢复最大生命值比例 * MonoSingleton<血条>.Instance.最大生命;
             MonoSingleton<血条>.Instance.当前生命 += MonoSingleton<人物属性>.Instance.生命药水恢复体质系数 * 体质;
             MonoSingleton<血条>.Instance.当前生命 += MonoSingleton<人物属性>.Instance.生命药水恢复精神系数 * 精神;
             MonoSingleton<血条>.Instance.当前生命 += MonoSingleton<人物属性>.Instance.生命药水恢复敏捷系数 * 敏捷;

@@ -278,10 +278,10 @@ public class 杀毒软件: 敌人数据
                                                     (MonoSingleton<战斗逻辑>.Instance.防御 + 50)), 3, 0.5f);
                     MonoSingleton<声音管理组件>.Instance.PlaySound(5);
                     播放特效动画(13);
-                    if (MonoSingleton<人物属性>.Instance.生命药水数量 > 1)
+                    if (MonoSingleton<人物属性>.Instance.生命药水数量 > 2)
                         MonoSingleton<人物属性>.Instance.生命药水数量 -= 3;
 
-                    if (MonoSingleton<人物属性>.Instance.魔法药水数量 > 1)
+                    if (MonoSingleton<人物属性>.Instance.魔法药水数量 > 2)
                         MonoSingleton<人物属性>.Instance.魔法药水数量 -= 3;
 
                     MonoSingleton<战斗逻辑>.Instance.刷新药水数量();
@@ -336,7 +336,7 @@ public class 杀毒软件: 敌人数据
             {
                 var effect = Instantiate(特效列表[4],
                     MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置.position, Quaternion.identity);
-                effect.transform.SetParent(MonoSingleton<战斗逻辑>.Instance.敌人受击特效位置);
+                effect.transform.SetParent(MonoSingleton<战斗逻辑>.Instance.玩家受击特效位置);
                 effect.transform.SetAsFirstSibling();
                 Destroy(effect, 0.5f);
                 return;

@@ -62,7 +62,7 @@ public class 虚空行者 : 敌人数据
     public override void 攻击时几率()     //发生概率更大的负面效果
     {
         MonoSingleton<血条>.Instance.玩家血条减少(敌人攻击 * 2f);      //根据敌人攻击力减少玩家血条
-        MonoSingleton<战斗逻辑>.Instance.计时器 = -0.5f;
+        MonoSingleton<战斗逻辑>.Instance.计时器 -= 0.5f;
         播放特效动画(6);
         MonoSingleton<声音管理组件>.Instance.PlaySound(12, false, 50f);
     }

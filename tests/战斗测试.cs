@@ -14,6 +14,8 @@ public class 战斗测试 : 游戏测试
         }
     }
 
+    static T 预制体<T>() where T : 敌人数据 => 战斗.敌人列表.Select(e => e.GetComponent<T>()).First(c => c != null);
+
     static string[] 播放过的音效 => 声音管理组件.Instance.音效播放器.played.Select(c => c.name).ToArray();
 
     [Fact]
@@ -125,10 +127,11 @@ public class 战斗测试 : 游戏测试
     [Fact]
     public void 药水在冷却中不能再用()
     {
+        玩家.生命药水恢复最大生命值比例 = 0.1f;
         执行("click 主界面 进入战斗", "click 战斗逻辑 按钮结果");
         血条.Instance.当前生命 = 50;
         执行("click 战斗逻辑 使用生命药水");
-        Assert.Equal(150, 血条.Instance.当前生命, 0.5f);
+        Assert.Equal(150 + 0.1f * 血条.Instance.最大生命, 血条.Instance.当前生命, 0.5f);
         Assert.Equal(4, 玩家.生命药水数量);
         执行("click 战斗逻辑 使用生命药水");
         Assert.Equal(4, 玩家.生命药水数量);
@@ -207,6 +210,16 @@ public class 战斗测试 : 游戏测试
             Assert.Equal(技能点, 玩家.人物技能点);
             Assert.Contains("获得金币+" + 玩家.金钱, 执行("show"));
         }
+
+        // 第100天之后的胜利直接打开特殊奖励,没有金币
+        玩家.金钱 = 0;
+        玩家.当前天数 = 103;
+        玩家.通关方式9状态 = 1;
+        执行("click 战斗逻辑 返回主界面", "click 主界面 进入战斗", "click 战斗逻辑 按钮结果");
+        击败敌人();
+        Assert.Equal(0, 玩家.金钱);
+        Assert.False(战斗.战斗通常奖励面板.activeSelf);
+        Assert.True(战斗.战斗特殊奖励面板.activeSelf);
     }
 
     [Fact]
@@ -214,8 +227,7 @@ public class 战斗测试 : 游戏测试
     {
         执行("click 主界面 进入战斗");
         战斗.防御 = 0;
-        static 敌人数据 预制体<T>() where T : 敌人数据 => 战斗.敌人列表.Select(e => e.GetComponent<T>()).First(c => c != null);
-        foreach (var (敌人, 倍率) in new[] { (预制体<买瓜商贩>(), 2.5f), (预制体<斗宗强者>(), 3f) })
+        foreach (var (敌人, 倍率) in new (敌人数据, float)[] { (预制体<买瓜商贩>(), 2.5f), (预制体<斗宗强者>(), 3f) })
         {
             敌人.敌人攻击 = 10;
             敌人.敌人暴击率 = 1;
@@ -231,5 +243,38 @@ public class 战斗测试 : 游戏测试
         战斗.防御 = -20;
         史莱姆.施法时();
         Assert.Equal(-24, 战斗.防御);
+    }
+
+    [Fact]
+    public void 敌人效果_药水不减成负数_特效在玩家身上_行动条减去而不覆盖_停止计时重叠后恢复()
+    {
+        执行("click 主界面 进入战斗", "click 战斗逻辑 按钮结果");
+        var 杀毒 = 预制体<杀毒软件>();
+        敌人血条.Instance.当前生命 = 1e6f;
+        玩家.生命药水数量 = 2;
+        玩家.魔法药水数量 = 2;
+        for (int i = 0; i < 30; i++)
+        {
+            杀毒.施法时();
+        }
+        Assert.Equal(2, 玩家.生命药水数量);
+        Assert.Equal(2, 玩家.魔法药水数量);
+
+        int 特效数 = 战斗.玩家受击特效位置.Cast<Transform>().Count();
+        杀毒.播放特效动画(5);
+        Assert.Equal(特效数 + 1, 战斗.玩家受击特效位置.Cast<Transform>().Count());
+
+        战斗.计时器 = -2;
+        预制体<虚空行者>().攻击时几率();
+        Assert.Equal(-2.5f, 战斗.计时器, 0.01f);
+
+        var 敌人 = 战斗.出战敌人;
+        float 速率 = 敌人.计时器速率;
+        战斗.敌人停止计时();
+        执行("wait 1");
+        战斗.敌人停止计时();
+        Assert.Equal(0, 敌人.计时器速率);
+        执行("wait 3.1");
+        Assert.Equal(速率, 敌人.计时器速率, 0.01f);
     }
 }
